@@ -24,9 +24,8 @@ namespace CollapseExpandPlugin
                 // link sits in its own closed <pre>.
                 string expandHTML = string.Format(@"<pre style=""display: none"" id=""expand_{0}"" class=""code""><a href=""javascript:void(0);"" onclick=""document.getElementById('collapse_{0}').style.display='block';document.getElementById('expand_{0}').style.display='none';"">折叠</a>" + "\r\n\r\n", num);
 
-                // Only tags with attributes match; a bare <pre> needs whitespace after it.
                 content = Regex.Replace(content,
-                    "<pre\\s+[^>]*>",
+                    "<pre\\b[^>]*>",
                     collapseHTML + expandHTML,
                     RegexOptions.Multiline | RegexOptions.IgnoreCase);
             }

@@ -21,4 +21,20 @@ public class CollapseExpandPluginTests
             + "\r\n\r\nint x;</pre>", content.Replace(n, "N"));
     }
 
+    [Fact]
+    public void OnlyPreTagsAreConverted()
+    {
+        foreach (string code in new[] { "<pre>x</pre>", "<PRE class=\"code\">x</PRE>" })
+        {
+            string content = code;
+            Insert(ref content);
+            Assert.StartsWith("<pre id=\"collapse_", content);
+        }
+        foreach (string plain in new[] { "<p>x</p><param>", "" })
+        {
+            string content = plain;
+            Assert.Equal(DialogResult.OK, Insert(ref content));
+            Assert.Equal(plain, content);
+        }
+    }
 }
