@@ -26,7 +26,7 @@ namespace CollapseExpandPlugin
 
                 content = Regex.Replace(content,
                     "<pre\\b[^>]*>",
-                    collapseHTML + expandHTML,
+                    m => (collapseHTML + expandHTML).Replace(num, num + m.Index),
                     RegexOptions.Multiline | RegexOptions.IgnoreCase);
             }
             catch

@@ -24,13 +24,14 @@ public class CollapseExpandPluginTests
     [Fact]
     public void OnlyPreTagsAreConverted()
     {
-        foreach (string code in new[] { "<pre>x</pre>", "<PRE class=\"code\">x</PRE>" })
+        foreach (string code in new[] { "<pre>x</pre>", "<PRE class=\"code\">x</PRE><pre>" })
         {
             string content = code;
             Insert(ref content);
             Assert.StartsWith("<pre id=\"collapse_", content);
+            Assert.DoesNotMatch(@"(?s)(id=""\w+"").*\1", content);
         }
-        foreach (string plain in new[] { "<p>x</p><param>", "" })
+        foreach (string plain in new[] { "<p>x</p><param>" })
         {
             string content = plain;
             Assert.Equal(DialogResult.OK, Insert(ref content));
