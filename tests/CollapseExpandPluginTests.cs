@@ -31,11 +31,8 @@ public class CollapseExpandPluginTests
             Assert.StartsWith("<pre id=\"collapse_", content);
             Assert.DoesNotMatch(@"(?s)(id=""\w+"").*\1", content);
         }
-        foreach (string plain in new[] { "<p>x</p><param>" })
-        {
-            string content = plain;
-            Assert.Equal(DialogResult.OK, Insert(ref content));
-            Assert.Equal(plain, content);
-        }
+        string plain = "<p>x</p><prefix>";
+        Assert.Equal(DialogResult.OK, Insert(ref plain));
+        Assert.Equal("<p>x</p><prefix>", plain);
     }
 }
